@@ -59,6 +59,7 @@ public class bannerOne : MonoBehaviour {
 		else{
 			print("not Ready Yet");
 		}		
+		interstitialAd.OnAdClosed -= InterstitalAd_onAdClosed;
 		interstitialAd.OnAdClosed+= InterstitalAd_onAdClosed;
 	}
 	

@@ -80,6 +80,7 @@ public class bannertwo : MonoBehaviour {
 			
 			print("not Ready Yet");}
 		
+		interstitialAd.OnAdClosed -= InterstitalAd_onAdClosed;
 		interstitialAd.OnAdClosed += InterstitalAd_onAdClosed;
 		
 	}
